@@ -48,8 +48,12 @@ namespace DevExpress.DashboardWin.Native {
 						: GetPercentageDifferenceDefinitionCaption(opts.Options.WDefinition));
 				throw new NotSupportedException();
 			} catch {
-				// Every failure yields the generic percent-of-total caption, whatever calculation
-				// was asked for, so a running total or rank that fails shows as percent of total.
+				// A long caption that cannot be had falls back to the short caption of the
+				// calculation asked for; an options type no check matches reads as percent of total.
+				if (opts is RunningSummaryQuickOptions) return DashboardWinStringId.CommandRunningSummaryCalculation;
+				if (opts is RankQuickOptions) return DashboardWinStringId.CommandRankCalculation;
+				if (opts is DifferenceQuickOptions) return DashboardWinStringId.CommandDifferenceCalculation;
+				if (opts is PercentageDifferenceQuickOptions) return DashboardWinStringId.CommandPercentageDifferenceCalculation;
 				return DashboardWinStringId.CommandPercentOfTotalCalculation;
 			}
 		}

@@ -2,11 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.DashboardCommon;
 using System.Windows.Forms;
-using DevExpress.DataAccess.UI.Native;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.DashboardCommon.ViewModel;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid;
 
 namespace DevExpress.DashboardWin.Native {
     /// <summary>

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace DevExpress.DashboardWin.Native {
+    public class DashboardUserControl : UserControl {
+    }
+    public class GridColumnDragSection {
+    }
+}
