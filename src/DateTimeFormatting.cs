@@ -17,7 +17,7 @@ namespace DevExpress.DashboardCommon.Native {
         }
     }
 
-    public static class DateTimePeriodConterter {
+    public static class DateTimePeriodConverter {
         /// <summary>
         /// The start and end dates of a period, in that order; an open bound gives null.
         /// </summary>

@@ -22,7 +22,7 @@ namespace DevExpress.DashboardWin.Native
             DateTimeFormatter formatter = DateTimeFormatter.CreateInstance(Thread.CurrentThread.CurrentCulture, formatViewModel);
             // A null limit stands for an open bound and is turned into an empty string by
             // AddLimit.
-            var limits = DateTimePeriodConterter.ToDate(period);
+            var limits = DateTimePeriodConverter.ToDate(period);
             var start2 = limits[0];
             var end2 = limits[1];
             string strStart = AddLimit(formatInterval, formatter, start2);
