@@ -21,12 +21,10 @@ namespace DevExpress.DashboardWin.Native
             DateTimeFormatViewModel formatViewModel = new DateTimeFormatViewModel() { GroupInterval = formatInterval, YearFormat = YearFormat.Full};
             DateTimeFormatter formatter = DateTimeFormatter.CreateInstance(Thread.CurrentThread.CurrentCulture, formatViewModel);
             // A null limit stands for an open bound and is turned into an empty string by
-            // AddLimit.
+            // FormatLimit.
             var limits = DateTimePeriodConverter.ToDate(period);
-            var start2 = limits[0];
-            var end2 = limits[1];
-            string strStart = AddLimit(formatInterval, formatter, start2);
-            string strEnd = AddLimit(formatInterval, formatter, end2);
+            string strStart = FormatLimit(formatInterval, formatter, limits[0]);
+            string strEnd = FormatLimit(formatInterval, formatter, limits[1]);
             string periodTxt = string.Empty;
             // Equal texts, such as the same month twice, collapse to one value; two empty texts
             // also end up at the "all values" text.
@@ -44,7 +42,7 @@ namespace DevExpress.DashboardWin.Native
             return DashboardLocalizer.GetString(DashboardStringId.PivotDashboardParameterAllValues);
         }
 
-        private static string AddLimit(DateTimeGroupInterval groupInterval, DateTimeFormatter formatter, DateTime? limit)
+        private static string FormatLimit(DateTimeGroupInterval groupInterval, DateTimeFormatter formatter, DateTime? limit)
         {
             if (limit != null)
             {
