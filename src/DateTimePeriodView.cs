@@ -16,10 +16,9 @@ namespace DevExpress.DashboardWin.Native
         string name;
         bool isDefault;
         /// <summary>
-        /// Starts at the same value as DefaultGroupInterval, so Period is formatted to the second
-        /// until GroupInterval is set.
+        /// Period is formatted to the second until GroupInterval is set.
         /// </summary>
-        DateTimeGroupInterval groupInterval = DateTimeGroupInterval.DateHourMinuteSecond;
+        DateTimeGroupInterval groupInterval = DefaultGroupInterval;
 
         public string Caption { get { return name; } set { name = value; } }
         public bool IsDefault { get { return isDefault; } set { isDefault = value; } }
