@@ -49,7 +49,6 @@ namespace DevExpress.DashboardWin.Native {
         /// is zero and the name null.
         /// </summary>
         public CardRowDataElementValueType(EditorCardRowDataElementType value, int dimensionIndex, string dimensionName) : this(value) {
-            this.value = value;
             this.dimensionIndex = dimensionIndex;
             this.dimensionName = dimensionName;
         }
