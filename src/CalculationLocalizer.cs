@@ -19,30 +19,24 @@ namespace DevExpress.DashboardWin.Native {
 			// The type checks run in a fixed order and the first match wins, so a subclass of one
 			// of these option types is captioned as its first matching base.
 			try {
-				NoneCalculationQuickOptions noneOpts = opts as NoneCalculationQuickOptions;
-				if (noneOpts != null) return DashboardWinStringId.CommandNoneCalculation;
-				PercentOfTotalQuickOptions percentOfTotalOpts = opts as PercentOfTotalQuickOptions;
-				if (percentOfTotalOpts != null)
+				if (opts is NoneCalculationQuickOptions) return DashboardWinStringId.CommandNoneCalculation;
+				if (opts is PercentOfTotalQuickOptions)
 					return (opts.UseShortCaption
 						? DashboardWinStringId.CommandPercentOfTotalCalculation
 						: GetPercentOfTotalDefinitionCaption(opts.Options.WDefinition));
-				RunningSummaryQuickOptions runningSummaryOpts = opts as RunningSummaryQuickOptions;
-				if (runningSummaryOpts != null)
+				if (opts is RunningSummaryQuickOptions)
 					return (opts.UseShortCaption
 						? DashboardWinStringId.CommandRunningSummaryCalculation
 						: GetRunningTotalDefinitionCaption(opts.Options.WDefinition));
-				RankQuickOptions rankOpts = opts as RankQuickOptions;
-				if (rankOpts != null)
+				if (opts is RankQuickOptions)
 					return (opts.UseShortCaption
 						? DashboardWinStringId.CommandRankCalculation
 						: GetRankDefinitionCaption(opts.Options.WDefinition));
-				DifferenceQuickOptions differenceOpts = opts as DifferenceQuickOptions;
-				if (differenceOpts != null)
+				if (opts is DifferenceQuickOptions)
 					return (opts.UseShortCaption
 						? DashboardWinStringId.CommandDifferenceCalculation
 						: GetDifferenceDefinitionCaption(opts.Options.WDefinition));
-				PercentageDifferenceQuickOptions percentageDifferenceOpts = opts as PercentageDifferenceQuickOptions;
-				if (percentageDifferenceOpts != null)
+				if (opts is PercentageDifferenceQuickOptions)
 					return (opts.UseShortCaption
 						? DashboardWinStringId.CommandPercentageDifferenceCalculation
 						: GetPercentageDifferenceDefinitionCaption(opts.Options.WDefinition));
@@ -224,12 +218,9 @@ namespace DevExpress.DashboardWin.Native {
 			}
 			// Gauge, scatter and specific definitions have no mode switch here, so each returns
 			// one fixed caption.
-			GaugeWindowDefinition gaugeDefinition = definition as GaugeWindowDefinition;
-			if (gaugeDefinition != null) return DashboardStringId.CalculationGaugeWindowDefinitionModeName;
-			ScatterWindowDefinition scatterDefinition = definition as ScatterWindowDefinition;
-			if (scatterDefinition != null) return DashboardStringId.CalculationScatterWindowDefinitionModeName;
-			SpecificWindowDefinition specificDefinition = definition as SpecificWindowDefinition;
-			if (specificDefinition != null) return DashboardStringId.CalculationSpecificWindowDefinitionModeName;
+			if (definition is GaugeWindowDefinition) return DashboardStringId.CalculationGaugeWindowDefinitionModeName;
+			if (definition is ScatterWindowDefinition) return DashboardStringId.CalculationScatterWindowDefinitionModeName;
+			if (definition is SpecificWindowDefinition) return DashboardStringId.CalculationSpecificWindowDefinitionModeName;
 			throw new NotSupportedException();
 		}
 		/// <summary>
