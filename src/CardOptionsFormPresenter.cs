@@ -18,13 +18,13 @@ namespace DevExpress.DashboardWin.Native {
         public void Initialize(ICardOptionsForm view) {
             view.Initialize(dashboardItem.SeriesDimensions, card);
             view.Change += OnChange;
-            view.CardsLayoutTemplateChanged += OnCardsLayoutTempateChanged;
+            view.CardsLayoutTemplateChanged += OnCardsLayoutTemplateChanged;
         }
 
         /// <summary>
         /// Applies the new layout template at once, then records the step so it can be undone.
         /// </summary>
-        void OnCardsLayoutTempateChanged(object sender, CardsLayoutTempateChangedEventArgs e) {
+        void OnCardsLayoutTemplateChanged(object sender, CardsLayoutTempateChangedEventArgs e) {
             CardsLayoutTemplateHistoryItem item = new CardsLayoutTemplateHistoryItem(dashboardItem, e.LayoutTemplate);
             // Redo runs before Add, so the designer already shows the change when the history step
             // is stored.
